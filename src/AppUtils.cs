@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using RenvaVanLib;
+using AnyUtilsLib;
 
 namespace AnyPictureScramble {
     /// <summary>
