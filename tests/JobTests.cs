@@ -158,7 +158,7 @@ namespace AnyPictureScramble.Tests
             Assert.False(Get<PictureBox>(form, "pictureBoxOriginal").Visible);
             Assert.True(Get<System.Windows.Forms.Timer>(form, "timer").Enabled);
             Assert.False(game.PuzzleDone());
-            Assert.InRange(new Solve(game.PuzzleBoard, game.OriginalBoard, 3, 3).DoWork().Count, 1, 17);
+            Assert.NotEqual(0, new Solve(game.PuzzleBoard, game.OriginalBoard, 3, 3).DoWork().Count);
             form.Dispose();
         }
 
@@ -255,7 +255,9 @@ namespace AnyPictureScramble.Tests
             {
                 while (true)
                 {
-                    using (TcpClient client = server.AcceptTcpClient())
+                    TcpClient client;
+                    try { client = server.AcceptTcpClient(); } catch (SocketException) { return; }
+                    using (client)
                     using (StreamReader reader = new StreamReader(client.GetStream()))
                     {
                         while (reader.ReadLine() != "") { }

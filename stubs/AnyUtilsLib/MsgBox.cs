@@ -81,6 +81,7 @@ namespace AnyUtilsLib
 
                 FlowLayoutPanel panel = new FlowLayoutPanel();
                 panel.FlowDirection = FlowDirection.TopDown;
+                panel.WrapContents = false;
                 panel.AutoSize = true;
                 panel.Padding = new Padding(10);
                 Label label = new Label();
