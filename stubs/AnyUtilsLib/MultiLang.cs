@@ -29,7 +29,8 @@ namespace AnyUtilsLib
         public static string Initialize(string dir)
         {
             ListBox list = new ListBox();
-            foreach (string file in Directory.GetFiles(dir, "*" + EXT))
+            string[] files = Directory.Exists(dir) ? Directory.GetFiles(dir, "*" + EXT) : new string[0];
+            foreach (string file in files)
                 list.Items.Add(Path.GetFileNameWithoutExtension(file));
             if (list.Items.Count == 0) return "";
             list.SelectedIndex = 0;
@@ -39,6 +40,7 @@ namespace AnyUtilsLib
             ok.DialogResult = DialogResult.OK;
             ok.Dock = DockStyle.Bottom;
             list.Dock = DockStyle.Fill;
+            string code;
             using (Form form = new Form())
             {
                 form.Text = "Language";
@@ -48,8 +50,8 @@ namespace AnyUtilsLib
                 form.Controls.Add(ok);
                 form.AcceptButton = ok;
                 form.ShowDialog();
+                code = (string)list.SelectedItem;
             }
-            string code = (string)list.SelectedItem;
             Initialize(dir, code);
             return code;
         }
