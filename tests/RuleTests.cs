@@ -85,9 +85,7 @@ namespace AnyPictureScramble.Tests
         public void LoadPicture_ScalesALargePictureDownToTheScreenKeepingItsShape()
         {
             Rectangle screen = SystemInformation.VirtualScreen;
-            string file = System.IO.Path.GetTempFileName() + ".png";
-            using (Bitmap big = new Bitmap(screen.Width * 4, screen.Width * 2)) big.Save(file);
-            Image picture = AppUtils.LoadPicture(file);
+            Image picture = AppUtils.LoadPicture(PictureFile(screen.Width * 4, screen.Width * 2));
             Assert.True(picture.Width <= screen.Width && picture.Height <= screen.Height);
             Assert.True(picture.Width == screen.Width || picture.Height == screen.Height);
             Assert.InRange(2.0 * picture.Height / picture.Width, 0.98, 1.02);
