@@ -142,6 +142,8 @@ namespace AnyPictureScramble {
                 Bitmap bm2 = new Bitmap(w, h);
                 Graphics g = Graphics.FromImage(bm2);
                 g.DrawImage(bm, 0, 0, w, h);
+                g.Dispose();
+                bm.Dispose();
                 return bm2;
             }
 

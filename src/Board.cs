@@ -287,8 +287,10 @@ namespace AnyPictureScramble {
             Bitmap bm = new Bitmap(w*m, h*n);
 
             Graphics g = Graphics.FromImage(bm);
-            g.FillRectangle(new HatchBrush(HatchStyle.BackwardDiagonal,
-                        Color.Gray, Color.White), 0, 0, w*m, h*n);
+            HatchBrush brush = new HatchBrush(HatchStyle.BackwardDiagonal,
+                        Color.Gray, Color.White);
+            g.FillRectangle(brush, 0, 0, w*m, h*n);
+            brush.Dispose();
             
             for (int i=0; i<m; i++) {
                 for (int j=0; j<n; j++) {
@@ -297,6 +299,7 @@ namespace AnyPictureScramble {
                     }
                 }
             }
+            g.Dispose();
 
             return bm;
         }

@@ -98,10 +98,10 @@ namespace AnyPictureScramble
                     MsgCheckBox.Info(StringRes.S_INFO_NEW_GAME_CREATED, ref flag);
                     Settings.ShowHelpNewGame = !flag;
                 }
+
+                // Only a new game zeroes the moves and stops the clock; cancelling keeps the game.
+                this.Reset();
             }
-            // Runs whether or not the dialog was accepted, so cancelling also zeroes the moves and
-            // stops the clock.
-            this.Reset();
         }
         #endregion
         private void Reset()

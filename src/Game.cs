@@ -122,6 +122,7 @@ namespace AnyPictureScramble
                         Rectangle.FromLTRB(0, 0, w, h),
                         Rectangle.FromLTRB(i * w, j * h, (i + 1) * w, (j + 1) * h),
                         GraphicsUnit.Pixel);
+                    g.Dispose();
 
                     //draw white on boundaries
                     for (int x = 0; x < w; x++)

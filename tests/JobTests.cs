@@ -134,16 +134,18 @@ namespace AnyPictureScramble.Tests
         }
 
         [Fact]
-        public void NewGame_CancelChangesOnlyTheMovesAndTheClock()
+        public void NewGame_CancelLeavesTheGameAsItWas()
         {
             Game game;
             FormMain form = Scrambled(out game);
             Call(form, "ProcessDialogKey", Keys.Up);
-            Call(form, "ProcessDialogKey", Keys.Left);
+            Call(form, "ProcessDialogKey", Keys.Down);
+            string moves = Get<Label>(form, "labelMove1").Text;
+            Assert.NotEqual("0", moves);
             Dialogs(() => Call(form, "buttonNew_Click", null, EventArgs.Empty), d => DialogResult.Cancel);
 
-            Assert.Equal("0", Get<Label>(form, "labelMove1").Text);
-            Assert.False(Get<System.Windows.Forms.Timer>(form, "timer").Enabled);
+            Assert.Equal(moves, Get<Label>(form, "labelMove1").Text);
+            Assert.True(Get<System.Windows.Forms.Timer>(form, "timer").Enabled);
             Assert.Equal(3, Settings.M);
             Assert.NotNull(game.PuzzleBoard);
             form.Dispose();
