@@ -283,7 +283,7 @@ namespace AnyPictureScramble
         #region pictureBoxDonation_Click
         private void pictureBoxDonation_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/donate.php");
+            CommUtils.OpenWebPage(AppUtils.DONATION_URL);
         }
         #endregion
 
@@ -307,25 +307,25 @@ namespace AnyPictureScramble
         #region menuItemUserManual_Click
         private void menuItemUserManual_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/emanual/anypicture/index.htm");
+            CommUtils.OpenWebPage(AppUtils.MANUAL_URL);
         }
         #endregion
         #region menuItemDonate_Click
         private void menuItemDonate_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/donate.php");
+            CommUtils.OpenWebPage(AppUtils.DONATION_URL);
         }
         #endregion
         #region menuItemWebsite_Click
         private void menuItemWebsite_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/");
+            CommUtils.OpenWebPage(AppUtils.HOME_URL);
         }
         #endregion
         #region menuItemProductOnline_Click
         private void menuItemProductOnline_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/anypicture.php");
+            CommUtils.OpenWebPage(AppUtils.PRODUCT_URL);
         }
         #endregion
         #region menuItemUpdate_Click
@@ -338,14 +338,14 @@ namespace AnyPictureScramble
                 // happens.
                 try
                 {
-                    ProductInfo productInfo = UpdateChecker.Check(VerInfo.Version, "http://www.vendor.example/update/anypicture.xml");
+                    ProductInfo productInfo = UpdateChecker.Check(VerInfo.Version, AppUtils.UPDATE_URL);
                     // A null result is reported as no newer version.
                     if (productInfo == null) { MsgBox.Info(StringRes.S_INFO_NO_NEW_VERSION); }
                     else
                     {
                         if (MsgBox.Query(StringRes.S_INFO_NEW_VERSION, productInfo.Version, productInfo.Date))
                         {
-                            CommUtils.OpenWebPage("http://www.vendor.example/anypicture.php");
+                            CommUtils.OpenWebPage(AppUtils.PRODUCT_URL);
                         }
                     }
                 }
@@ -374,9 +374,9 @@ namespace AnyPictureScramble
             about.Version = VerInfo.Version;
             about.Date = VerInfo.Date;
             about.Copyright = VerInfo.Copyright;
-            about.WebsiteText = "http://www.vendor.example/";
-            about.WebsiteURL = "http://www.vendor.example/";
-            about.DonationURL = "http://www.vendor.example/donate.php";
+            about.WebsiteText = AppUtils.HOME_URL;
+            about.WebsiteURL = AppUtils.HOME_URL;
+            about.DonationURL = AppUtils.DONATION_URL;
             about.Logo = Properties.Resources.BMP_LOGO;
 
             about.ShowDialog();
