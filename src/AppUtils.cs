@@ -124,8 +124,7 @@ namespace AnyPictureScramble {
             // try to auto resize pic so that no scrollbars
             int W, H;
             {
-                Rectangle r = SystemInformation.VirtualScreen;
-                W = r.Width;
+                W = SystemInformation.VirtualScreen.Width;
                 H = SystemInformation.VirtualScreen.Height;
             }
             // The picture is scaled down to fit the virtual screen, which covers all monitors,
